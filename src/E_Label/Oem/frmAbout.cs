@@ -50,6 +50,7 @@ namespace E_Label.Oem
 		public frmAbout()
 		{
 			this.InitializeComponent();
+			base.Load += delegate { this.SetFormIcon(); };
 		}
 
 		private void ShowLicenseInfo_Click(object sender, EventArgs e)
