@@ -4,5 +4,5 @@
 set -e
 install -m 700 "$(dirname "$0")/labelfile" /usr/lib/cups/backend/labelfile
 pgrep -x cupsd >/dev/null || cupsd
-until lpstat -r | grep -q 'is running'; do sleep 0.2; done
+for i in $(seq 100); do lpstat -r | grep -q 'is running' && break; sleep 0.2; done
 lpadmin -p LabelPrinter -E -v labelfile:/var/spool/labelprinter -m raw
