@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using E_Label.Oem;
 using Xunit;
@@ -26,6 +27,19 @@ namespace E_Label.Tests
 				Icon expected = new Icon(typeof(frmAbout).Assembly.GetManifestResourceStream("E_Label.Properties.logobst.ico"));
 				Assert.Equal(expected.ToBitmap().GetPixel(8, 8), about.Icon.ToBitmap().GetPixel(8, 8));
 			}
+		}
+
+		[Fact]
+		public void AboutCloseButtonClosesIt()
+		{
+			frmAbout about = new frmAbout();
+			using (Timer closeDetails = new Timer { Interval = 1000 })
+			{
+				closeDetails.Tick += delegate { Application.OpenForms.OfType<FrmAboutLicense>().ToList().ForEach(details => details.Close()); };
+				closeDetails.Start();
+				Click(about, "btnClose", null);
+			}
+			Assert.True(about.IsDisposed);
 		}
 
 		[Theory]

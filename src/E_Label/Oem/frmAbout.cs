@@ -58,6 +58,12 @@ namespace E_Label.Oem
 			FrmAboutLicense frmAboutLicense = new FrmAboutLicense();
 			frmAboutLicense.Liscence = this.LicenseOem;
 			frmAboutLicense.ShowDialog();
+			frmAboutLicense.Dispose();
+		}
+
+		private void btnClose_Click(object sender, EventArgs e)
+		{
+			base.Close();
 		}
 
 		/// <summary>
@@ -99,6 +105,7 @@ namespace E_Label.Oem
 			frmLicenseForMyself frmLicenseForMyself = new frmLicenseForMyself();
 			frmLicenseForMyself.ShowInTaskbar = false;
 			frmLicenseForMyself.ShowDialog();
+			frmLicenseForMyself.Dispose();
 		}
 
 		private void vendorLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -173,7 +180,7 @@ namespace E_Label.Oem
 			this.btnClose.TabIndex = 7;
 			this.btnClose.TextOffset = new Point(-1, -1);
 			this.btnClose.TextShadowGap = new Size(2, 2);
-			this.btnClose.Click += new EventHandler(this.ShowLicenseInfo_Click);
+			this.btnClose.Click += new EventHandler(this.btnClose_Click);
 			this.btnLicenseConfig.DisplayImage = yncTechControls.Controls.glassbutton.DisplayImages.none;
 			this.btnLicenseConfig.DisplayText = "Label.About.License";
 			this.btnLicenseConfig.DisplayTextColor = Color.FromArgb(255, 255, 255);
