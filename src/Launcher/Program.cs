@@ -159,6 +159,8 @@ namespace Launcher
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
 		{
+			LogHelper.Current.WriteError(e.Exception, "");
+			MessageBox.Show(e.Exception.Message + X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(1115903310 ^ 1115902100) + e.Exception.StackTrace);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

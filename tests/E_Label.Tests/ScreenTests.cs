@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using yncTechControls.Controls;
@@ -42,6 +45,26 @@ namespace E_Label.Tests
 				viewer.Show();
 				Assert.Equal("Sample Label", Shown(viewer).Items[0].Text);
 			}
+		}
+
+		[Fact]
+		public void RunningScreenLogsItsError()
+		{
+			string launcher = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../src/Launcher/bin/Debug/net48"));
+			string log = Path.Combine(Directory.CreateDirectory(Path.Combine(launcher, "Logs")).FullName, DateTime.Now.ToString("yyyyMMdd") + ".log");
+			File.Delete(log);
+			string file = BatchPrintTests.CopySample();
+			File.WriteAllText(file, File.ReadAllText(file).Replace("FontSize=\"14\"", "FontSize=\"0\""));
+			using (Process process = Process.Start(new ProcessStartInfo("mono", "Launcher.exe \"" + file + "\"") { WorkingDirectory = launcher, UseShellExecute = false }))
+			{
+				for (int i = 0; i < 150 && !File.Exists(log); i++)
+				{
+					Thread.Sleep(100);
+				}
+				process.Kill();
+				process.WaitForExit();
+			}
+			Assert.Contains("System.ArgumentException", File.ReadAllText(log));
 		}
 	}
 }
