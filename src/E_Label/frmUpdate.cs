@@ -1,5 +1,5 @@
-using bSNC5h0tkBC7l42kVOJ;
 using E_Label.Properties;
+using HiddenChars;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -86,7 +86,7 @@ namespace E_Label
 			this.m_btnUpdate.DisplayImage = yncTechControls.Controls.glassbutton.DisplayImages.none;
 			this.m_btnUpdate.DisplayText = new string(new char[]
 			{
-				S53Vh0DasfjvI7zFB6OH.coOoX7BBY(655 << 4 ^ 660 << 4 ^ 28800 ^ 29830 ^ 33811 ^ 33854)
+				CharTable.GetChar(655 << 4 ^ 660 << 4 ^ 28800 ^ 29830 ^ 33811 ^ 33854)
 			});
 			this.m_btnUpdate.DisplayTextColor = System.Drawing.Color.FromArgb(255, 255, 255);
 			this.m_btnUpdate.DisplayTextHaloColor = System.Drawing.Color.FromArgb(175, 175, 175);

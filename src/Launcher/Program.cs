@@ -75,7 +75,7 @@ namespace Launcher
 					string text3 = "";
 					foreach (string text4 in args)
 					{
-						if (text4.StartsWith(X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(-2059155743 ^ -2059154315)))
+						if (text4.StartsWith(HiddenStrings.StringTable.GetStringByOffset(-2059155743 ^ -2059154315)))
 						{
 							// Index 1 is the text between the first and second colon, so a value
 							// that itself holds ':' is cut short there; an argument with no ':'
@@ -85,7 +85,7 @@ namespace Launcher
 								':'
 							})[1];
 						}
-						else if (text4.StartsWith(X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(-339722623 ^ -339725279)))
+						else if (text4.StartsWith(HiddenStrings.StringTable.GetStringByOffset(-339722623 ^ -339725279)))
 						{
 							text3 = text4.Split(new char[]
 							{
@@ -95,7 +95,7 @@ namespace Launcher
 					}
 					// The screen choice is compared upper-cased, so its case in the argument does
 					// not matter; an unmatched or absent choice shows a message and opens nothing.
-					if (text3.ToUpper().Equals(X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(unchecked(1514858808 - -1552096366) ^ -1228009706)))
+					if (text3.ToUpper().Equals(HiddenStrings.StringTable.GetStringByOffset(unchecked(1514858808 - -1552096366) ^ -1228009706)))
 					{
 						frmLBUI01 value2 = new frmLBUI01
 						{
@@ -105,7 +105,7 @@ namespace Launcher
 						};
 						Application.Run(value2);
 					}
-					else if (text3.ToUpper().Equals(X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(837606542 << 6 ^ 2067212608)))
+					else if (text3.ToUpper().Equals(HiddenStrings.StringTable.GetStringByOffset(837606542 << 6 ^ 2067212608)))
 					{
 						frmLBUI02 value3 = new frmLBUI02
 						{
@@ -117,7 +117,7 @@ namespace Launcher
 					}
 					else
 					{
-						MessageBox.Show(X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(1578230687 ^ 1578232143));
+						MessageBox.Show(HiddenStrings.StringTable.GetStringByOffset(1578230687 ^ 1578232143));
 					}
 				}
 				else
@@ -127,7 +127,7 @@ namespace Launcher
 					if (args.Length != 0)
 					{
 						text = args[0];
-						if (text.Equals(X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(837606542 << 6 ^ 2067212644)))
+						if (text.Equals(HiddenStrings.StringTable.GetStringByOffset(837606542 << 6 ^ 2067212644)))
 						{
 							// This argument only asks the shell to reload file associations, then
 							// is cleared so the editor starts with no file.
@@ -152,7 +152,7 @@ namespace Launcher
 			{
 				// Any failure while choosing or running a screen ends here, showing the message
 				// and stack trace instead of crashing.
-				MessageBox.Show(ex.Message + X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(1115903310 ^ 1115902100) + ex.StackTrace);
+				MessageBox.Show(ex.Message + HiddenStrings.StringTable.GetStringByOffset(1115903310 ^ 1115902100) + ex.StackTrace);
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace Launcher
 		private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
 		{
 			LogHelper.Current.WriteError(e.Exception, "");
-			MessageBox.Show(e.Exception.Message + X6CilCWgTmjwrI3pgeC.HvdenTWDTh22jkULJuq.GetStringByOffset(1115903310 ^ 1115902100) + e.Exception.StackTrace);
+			MessageBox.Show(e.Exception.Message + HiddenStrings.StringTable.GetStringByOffset(1115903310 ^ 1115902100) + e.Exception.StackTrace);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

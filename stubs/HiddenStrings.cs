@@ -1,7 +1,7 @@
 // Stand-in for the program's hidden-string helper: it decodes nothing and returns the key it is given.
-namespace X6CilCWgTmjwrI3pgeC
+namespace HiddenStrings
 {
-	internal static class HvdenTWDTh22jkULJuq
+	internal static class StringTable
 	{
 		internal static string GetStringByOffset(int offset)
 		{

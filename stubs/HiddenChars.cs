@@ -1,9 +1,9 @@
 // Stand-in for the program's hidden-character helper: it decodes nothing and returns the key as a character.
-namespace bSNC5h0tkBC7l42kVOJ
+namespace HiddenChars
 {
-	internal static class S53Vh0DasfjvI7zFB6OH
+	internal static class CharTable
 	{
-		internal static char coOoX7BBY(int key)
+		internal static char GetChar(int key)
 		{
 			return (char)key;
 		}
