@@ -64,30 +64,30 @@ namespace Launcher
 			{
 				LogHelper.Current.WriteError(ex, "");
 			}
-			string text = string.Empty;
+			string fileName = string.Empty;
 			try
 			{
 				// Two or more arguments open a single label in a viewer screen; each argument is
 				// matched by prefix and the text after its first ':' is kept.
 				if (args.Length > 1)
 				{
-					string value = "";
-					string text3 = "";
-					foreach (string text4 in args)
+					string labelId = "";
+					string screen = "";
+					foreach (string arg in args)
 					{
-						if (text4.StartsWith(HiddenStrings.StringTable.GetStringByOffset(-2059155743 ^ -2059154315)))
+						if (arg.StartsWith(HiddenStrings.StringTable.GetStringByOffset(-2059155743 ^ -2059154315)))
 						{
 							// Index 1 is the text between the first and second colon, so a value
 							// that itself holds ':' is cut short there; an argument with no ':'
 							// throws and ends in the message box below.
-							value = text4.Split(new char[]
+							labelId = arg.Split(new char[]
 							{
 								':'
 							})[1];
 						}
-						else if (text4.StartsWith(HiddenStrings.StringTable.GetStringByOffset(-339722623 ^ -339725279)))
+						else if (arg.StartsWith(HiddenStrings.StringTable.GetStringByOffset(-339722623 ^ -339725279)))
 						{
-							text3 = text4.Split(new char[]
+							screen = arg.Split(new char[]
 							{
 								':'
 							})[1];
@@ -95,25 +95,23 @@ namespace Launcher
 					}
 					// The screen choice is compared upper-cased, so its case in the argument does
 					// not matter; an unmatched or absent choice shows a message and opens nothing.
-					if (text3.ToUpper().Equals(HiddenStrings.StringTable.GetStringByOffset(unchecked(1514858808 - -1552096366) ^ -1228009706)))
+					if (screen.ToUpper().Equals(HiddenStrings.StringTable.GetStringByOffset(unchecked(1514858808 - -1552096366) ^ -1228009706)))
 					{
-						frmLBUI01 value2 = new frmLBUI01
+						Application.Run(new frmLBUI01
 						{
 							ShowInTaskbar = true,
-							LabelID = value,
+							LabelID = labelId,
 							IsInRunElabel = false
-						};
-						Application.Run(value2);
+						});
 					}
-					else if (text3.ToUpper().Equals(HiddenStrings.StringTable.GetStringByOffset(837606542 << 6 ^ 2067212608)))
+					else if (screen.ToUpper().Equals(HiddenStrings.StringTable.GetStringByOffset(837606542 << 6 ^ 2067212608)))
 					{
-						frmLBUI02 value3 = new frmLBUI02
+						Application.Run(new frmLBUI02
 						{
 							ShowInTaskbar = true,
-							LabelID = value,
+							LabelID = labelId,
 							IsInRunElabel = false
-						};
-						Application.Run(value3);
+						});
 					}
 					else
 					{
@@ -126,13 +124,13 @@ namespace Launcher
 					// to it as its starting text.
 					if (args.Length != 0)
 					{
-						text = args[0];
-						if (text.Equals(HiddenStrings.StringTable.GetStringByOffset(837606542 << 6 ^ 2067212644)))
+						fileName = args[0];
+						if (fileName.Equals(HiddenStrings.StringTable.GetStringByOffset(837606542 << 6 ^ 2067212644)))
 						{
 							// This argument only asks the shell to reload file associations, then
 							// is cleared so the editor starts with no file.
 							Program.SHChangeNotify(ShellChangeEvent.AssociationChanged, ShellChangeFlags.IdList, IntPtr.Zero, IntPtr.Zero);
-							text = "";
+							fileName = "";
 						}
 					}
 					// FindRunningInstance always returns null here, so the editor is always
@@ -140,11 +138,11 @@ namespace Launcher
 					Process process = Program.FindRunningInstance();
 					if (process != null)
 					{
-						Program.ActivateRunningInstance(process, text);
+						Program.ActivateRunningInstance(process, fileName);
 					}
 					else
 					{
-						Application.Run(new ELabel_New(text));
+						Application.Run(new ELabel_New(fileName));
 					}
 				}
 			}
