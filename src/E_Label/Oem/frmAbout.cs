@@ -10,8 +10,8 @@ using yncTechControls.WinAPI;
 namespace E_Label.Oem
 {
 	/// <summary>
-	/// About dialog; LicenseOem must be set by the caller before the close button is clicked, since
-	/// its handler passes it to the licence details form.
+	/// About dialog; LicenseOem is the licence that ShowLicenseInfo_Click passes to the licence
+	/// details form.
 	/// </summary>
 	public class frmAbout : BaseChildForm
 	{
